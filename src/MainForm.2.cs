@@ -38,9 +38,8 @@ namespace fennelin
         private DataTable dt_monitor = new DataTable();
         #endregion
         //初始化
-        public MainForm()
+        private void InitializeVairables()
         {
-            InitializeComponent();
             dgv.AutoGenerateColumns = false;
             dgv_batchedit.AutoGenerateColumns = false;
         }
@@ -564,7 +563,7 @@ namespace fennelin
             // Only one worker can use the port at a time. A new read starts only when no worker
             // exists or the last one has stopped; otherwise the user is told which group is still
             // being read.
-            if (thread_cmdwrite == null || thread_cmdwrite.ThreadState == System.Threading.ThreadState.Stopped)
+            if (thread_cmdwrite == null || !thread_cmdwrite.IsAlive)
             {
                 thread_cmdwrite = new Thread(ReadDataGroup);
                 thread_cmdwrite.Name = tablename;
@@ -572,7 +571,7 @@ namespace fennelin
             }
             else
             {
-                if (thread_cmdwrite.ThreadState != System.Threading.ThreadState.Stopped)
+                if (thread_cmdwrite.IsAlive)
                 {
                     if (language == 0)
                     {
@@ -741,7 +740,7 @@ namespace fennelin
                 // Editing is only allowed while no group read is running, so a write never runs at
                 // the same time as the worker on the serial port. This line assumes
                 // thread_cmdwrite has already been created by a group read.
-                if (thread_cmdwrite.ThreadState == System.Threading.ThreadState.Stopped)
+                if (!thread_cmdwrite.IsAlive)
                 {
                     try
                     {
@@ -917,7 +916,7 @@ namespace fennelin
         {
             // The upload is refused while another worker is running, because both would share the
             // serial port.
-            if (thread_cmdwrite == null || thread_cmdwrite.ThreadState == System.Threading.ThreadState.Stopped)
+            if (thread_cmdwrite == null || !thread_cmdwrite.IsAlive)
             {
                 SlaveAddressFrom sdiochange = new SlaveAddressFrom(lg.Language);
                 sdiochange.ShowDialog();

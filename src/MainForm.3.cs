@@ -247,14 +247,14 @@ namespace fennelin
 			// Only one batch thread may exist at a time. A running thread causes a notice instead
 			// of a second start.
 			if (thread_cmdwrite == null || 
-				thread_cmdwrite.ThreadState == System.Threading.ThreadState.Stopped)
+				!thread_cmdwrite.IsAlive)
 			{
 				// Thread.Name is set before Start because the busy notice shows it to the user.
 				thread_cmdwrite = new Thread(new ParameterizedThreadStart(ReadDataBatch));
 				thread_cmdwrite.Name = tablename;
 				thread_cmdwrite.Start(dt_batchedit);
 			}
-			else if(thread_cmdwrite.ThreadState!=System.Threading.ThreadState.Stopped)
+			else if(thread_cmdwrite.IsAlive)
 			{
 				if(language==0)
 					MessageBox.Show("Collectting "+thread_cmdwrite.Name+" group data","Notice", 

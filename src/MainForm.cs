@@ -6,13 +6,7 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using MulitPartResume;
 using fennelin.com;
-using fennelin.DataAccessLayer;
-using fennelin.protocol;
-using fennelin.upadteclass;
-using fennelin.util;
-using selvevio.common;
 using MyPanel;
 
 namespace fennelin
