@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 root=$(pwd)
-xbuild /nologo /verbosity:quiet src/fennelin.csproj
+xbuild /nologo /verbosity:quiet /p:WarningLevel=0 src/fennelin.csproj
 mkdir -p stubs/bin
 [ -f stubs/bin/inverter.exe ] || mcs -out:stubs/bin/inverter.exe stubs/inverter/Inverter.cs
 [ -f stubs/bin/ptylines.so ] || gcc -shared -fPIC -o stubs/bin/ptylines.so stubs/ptylines.c -ldl

@@ -978,8 +978,8 @@ namespace fennelin
 
         /// <summary>
         /// Stops only the timer of the tab in view when the window is minimized, and restarts it
-        /// when restored. Wave and run-status restart only if they were running. The monitor timer
-        /// always restarts. Maximizing changes nothing.
+        /// when restored. Wave restarts only if a capture was started. The run-status and monitor
+        /// timers always restart, as selecting their tabs starts them. Maximizing changes nothing.
         /// </summary>
         private void MainForm_SizeChanged(object sender, EventArgs e)
         {
@@ -997,10 +997,7 @@ namespace fennelin
                     {
                         if (this.FuncSwitch.SelectedTab.Equals(this.control))
                         {
-                            if (this.IsRunTimerStart)
-                            {
-                                this.timer_runstatus.Start();
-                            }
+                            this.timer_runstatus.Start();
                         }
                         else
                         {

@@ -18,14 +18,19 @@ namespace fennelin.Tests
         public static readonly string Port = Environment.GetEnvironmentVariable("FENNELIN_PORT");
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public static T Get<T>(object owner, string name)
+        static FieldInfo Field(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any);
+                if (field != null)
+                    return field;
+            }
         }
 
-        public static void Set(object owner, string name, object value)
+        public static T Get<T>(object owner, string name)
         {
-            owner.GetType().GetField(name, Any).SetValue(owner, value);
+            return (T)Field(owner, name).GetValue(owner);
         }
 
         /// <summary>Raises a control's event the way a user's action does, e.g. OnClick.</summary>
@@ -45,7 +50,7 @@ namespace fennelin.Tests
         }
 
         /// <summary>Answers the next modal dialog, from a UI-thread timer, once it is showing.</summary>
-        public static void Answer(Action<Form> answer)
+        public static System.Windows.Forms.Timer Answer(Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -63,6 +68,19 @@ namespace fennelin.Tests
                 answer(modal);
             };
             timer.Start();
+            return timer;
+        }
+
+        /// <summary>Answers the next message box with a button and returns a holder of its text.</summary>
+        public static string[] Notice(DialogResult button = DialogResult.OK)
+        {
+            string[] text = new string[1];
+            Answer(box =>
+            {
+                text[0] = Get<string>(box, "msgbox_text");
+                box.DialogResult = button;
+            });
+            return text;
         }
 
         /// <summary>Pumps the UI until the condition holds or the time is up; returns the condition.</summary>

@@ -154,7 +154,8 @@ class Inverter
         control[index] = value;
         if (index != 0)
             return;
-        switch (value)
+        // CollectRunStatus sends the command in the low byte, with 0x01 in the high byte.
+        switch (value & 0xFF)
         {
             case 0x03: running = true; forward = true; break;
             case 0x01: running = true; forward = false; break;
