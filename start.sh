@@ -7,8 +7,8 @@ cd "$(dirname "$0")"
 root=$(pwd)
 xbuild /nologo /verbosity:quiet /p:WarningLevel=0 src/fennelin.csproj
 mkdir -p stubs/bin
-[ -f stubs/bin/inverter.exe ] || mcs -out:stubs/bin/inverter.exe stubs/inverter/Inverter.cs
-[ -f stubs/bin/ptylines.so ] || gcc -shared -fPIC -o stubs/bin/ptylines.so stubs/ptylines.c -ldl
+mcs -nologo -out:stubs/bin/inverter.exe stubs/inverter/Inverter.cs
+gcc -shared -fPIC -o stubs/bin/ptylines.so stubs/ptylines.c -ldl
 
 ports=$(mktemp -d)
 socat pty,raw,echo=0,link="$ports/inverter" pty,raw,echo=0,link="$ports/fennelin" &
