@@ -70,17 +70,6 @@ namespace fennelin.Tests
             Gui.Raise(grid, method, new MouseEventArgs(button, clicks, at.X, at.Y, 0));
         }
 
-        string Value(string id)
-        {
-            DataGridView grid = Get<DataGridView>("dgv");
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                if (id.Equals(row.Cells["func_id"].Value))
-                    return Convert.ToString(row.Cells["func_value"].Value);
-            }
-            throw new ArgumentException(id);
-        }
-
         int Row(string id)
         {
             DataGridView grid = Get<DataGridView>("dgv");
@@ -90,6 +79,11 @@ namespace fennelin.Tests
                     return row.Index;
             }
             throw new ArgumentException(id);
+        }
+
+        string Value(string id)
+        {
+            return Convert.ToString(Get<DataGridView>("dgv").Rows[Row(id)].Cells["func_value"].Value);
         }
 
         void AnswerAddress(string address)
