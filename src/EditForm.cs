@@ -415,7 +415,7 @@ namespace fennelin
                         // 40 and then 400.
                         if (func_id.Equals("P2.02"))
                             double_value = double_value + 50;
-                        value = (UInt16)(double_value * (Math.Pow(10, precesion)));
+                        value = (UInt16)Math.Round(double_value * (Math.Pow(10, precesion)));
                     }
                     else
                     {

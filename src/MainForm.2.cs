@@ -609,6 +609,7 @@ namespace fennelin
             }
             for (int i = 0; i < dt_c.Rows.Count; i++)
             {
+                bool entered = false;
                 try
                 {
                     DataRow dr = dt_c.Rows[i];
@@ -621,16 +622,18 @@ namespace fennelin
                     if (!Convert.ToString(dr["func_id"]).Equals("P0.00"))
                     {
                         // enter_dsp keeps a second serial request from starting on the port while
-                        // this one is in flight. The finally block always clears it, even when the
+                        // this one is in flight. The row waits while a timer holds it, and the
+                        // finally block clears it only when this row took it, even when the
                         // request throws.
-                        if (!enter_dsp)
+                        while (enter_dsp)
                         {
-                            enter_dsp = true;
-                            // Function 0x03 reads one register at this address, because the count
-                            // bytes are 0x00, 0x01. The precision and unit style tell WriteCmd how
-                            // to format str_data.
-                            rd = dsp.WriteCmd(lg.Language, ComunicationMode, selectpcaddress, 0x03, f_add_byte0, f_add_byte1, 0x00, 0x01, Convert.ToByte(dr["func_precision"]), Convert.ToString(dr["func_style"]));
+                            Thread.Sleep(1);
                         }
+                        enter_dsp = entered = true;
+                        // Function 0x03 reads one register at this address, because the count
+                        // bytes are 0x00, 0x01. The precision and unit style tell WriteCmd how
+                        // to format str_data.
+                        rd = dsp.WriteCmd(lg.Language, ComunicationMode, selectpcaddress, 0x03, f_add_byte0, f_add_byte1, 0x00, 0x01, Convert.ToByte(dr["func_precision"]), Convert.ToString(dr["func_style"]));
                         CheckConnect(true);
                         // The P2.02 register is stored with an offset of 50, so a raw reading of
                         // 50 is shown as 0 and a reading of 80 is shown as 30. The write path in
@@ -703,7 +706,10 @@ namespace fennelin
                 }
                 finally
                 {
-                    enter_dsp = false;
+                    if (entered)
+                    {
+                        enter_dsp = false;
+                    }
                 }
             }//end for
             try
@@ -930,6 +936,7 @@ namespace fennelin
                     // may already report rows before the maximum is in place.
                     uploadprogress.Maximum = dt_batchedit.Rows.Count;
                 }
+                sdiochange.Dispose();
             }
         }
         #endregion

@@ -35,6 +35,7 @@ namespace fennelin
 			for(int i=0;i<dt.Rows.Count;i++)
 			{
 				string excedata="";
+				bool entered=false;
 				DataRow dr=dt.Rows[i];
 				try
 				{
@@ -107,24 +108,24 @@ namespace fennelin
 
 						byte Val_H = (byte)((funcval&0xff00)>>8);
 						byte Val_L = (byte)(funcval&0x00ff);
-						// enter_dsp is the shared busy flag that the timers also test. If it is
-						// already set, this row is silently not written, yet the row is still
-						// counted as done and progress still advances.
-						if(enter_dsp==false)
+						// enter_dsp is the shared busy flag that the timers also test. While a
+						// timer holds it, this row waits, so every row counted as done was sent.
+						while(enter_dsp)
 						{
-							enter_dsp=true;
-							returndata = dsp.WriteCmd(
-								lg.Language,
-								ComunicationMode,
-								slaveadress,
-								0x41,
-								Add_H,
-								Add_L,
-								Val_H,
-								Val_L,
-								Convert.ToByte(dr["func_precision"]),
-								Convert.ToString(dr["func_style"]));
+							Thread.Sleep(1);
 						}
+						enter_dsp=entered=true;
+						returndata = dsp.WriteCmd(
+							lg.Language,
+							ComunicationMode,
+							slaveadress,
+							0x41,
+							Add_H,
+							Add_L,
+							Val_H,
+							Val_L,
+							Convert.ToByte(dr["func_precision"]),
+							Convert.ToString(dr["func_style"]));
 						CheckConnect(true);
 						// A success resets the consecutive-failure counter, so the limit of three
 						// applies per row, not per batch.
@@ -187,9 +188,12 @@ namespace fennelin
 				}
 				finally
 				{
-					// The busy flag is always released, even after an abort, so the timers are not
-					// locked out.
-					enter_dsp=false;
+					// The busy flag is released whenever this row took it, even after an abort, so
+					// the timers are not locked out; a flag a timer holds is left to the timer.
+					if(entered)
+					{
+						enter_dsp=false;
+					}
 				}
 				delegate_progress thread_dgp = new delegate_progress(EditProgress);	
 				object[] argsp = new object[1]; 
@@ -240,6 +244,7 @@ namespace fennelin
 				slaveadress=sf.Slaveadress;
 				BatchDown("Batch");
 			}
+			sf.Dispose();
 		}
 		
 		private void BatchDown(string tablename)
@@ -540,7 +545,7 @@ namespace fennelin
 						// The frequency is sent in hundredths of a unit, so 50.00 becomes 5000.
 						// Values above 655.35 wrap when cast to ushort. Non-numeric text throws
 						// and is reported through the generic catch.
-						val = val*Math.Pow(10,2);
+						val = Math.Round(val*Math.Pow(10,2));
 						byte Freq_H = (byte)(((ushort)val & 0xff00)>>8);
 						byte Freq_L = (byte)((ushort)val & 0x00ff);
 						returndata = dsp.WriteCmd(

@@ -250,9 +250,9 @@ namespace fennelin
         }
 
         /// <summary>
-        /// The Y rate is the slider value plus the number in the base box. Nothing happens when the
-        /// slider is 0 and the base is at index 0. Convert.ToSingle throws if the base text is not
-        /// a number.
+        /// The Y rate is the slider value plus the number in the base box. The rate is left as it is
+        /// when the slider is 0 and the base is at index 0. Convert.ToSingle throws if the base text
+        /// is not a number.
         /// </summary>
         private void ChangCh1YRate()
         {
@@ -274,6 +274,15 @@ namespace fennelin
                     {
                         this.timer_wave.Start();
                     }
+                }
+            }
+            else
+            {
+                // A zero rate is not applied, but a held slider still releases sampling.
+                this.IsDown = false;
+                if (this.IsStart)
+                {
+                    this.timer_wave.Start();
                 }
             }
         }
@@ -345,6 +354,14 @@ namespace fennelin
                     }
                 }
             }
+            else
+            {
+                this.IsDown = false;
+                if (this.IsStart)
+                {
+                    this.timer_wave.Start();
+                }
+            }
         }
 
         private void y_rate_ch2_Scroll(object sender, EventArgs e)
@@ -410,6 +427,14 @@ namespace fennelin
                     }
                 }
             }
+            else
+            {
+                this.IsDown = false;
+                if (this.IsStart)
+                {
+                    this.timer_wave.Start();
+                }
+            }
         }
 
         private void y_rate_ch4_MouseDown(object sender, MouseEventArgs e)
@@ -469,6 +494,14 @@ namespace fennelin
                     {
                         this.timer_wave.Start();
                     }
+                }
+            }
+            else
+            {
+                this.IsDown = false;
+                if (this.IsStart)
+                {
+                    this.timer_wave.Start();
                 }
             }
         }
@@ -1052,12 +1085,14 @@ namespace fennelin
 					this.slavepcaddress_lable.Text = Convert.ToString("下位机地址：" + this.pcaddress);
 				}
             }
+            from1.Dispose();
         }
 
         private void aboutus_Click_1(object sender, EventArgs e)
         {
             AboutUsForm form1 = new AboutUsForm(lg.Language);
             form1.ShowDialog();
+            form1.Dispose();
         }
     }
 }

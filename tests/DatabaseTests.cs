@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using NUnit.Framework;
 using fennelin.database;
 
@@ -43,6 +44,29 @@ namespace fennelin.Tests
             DataTable faults = Table("errid", "errcode", "errcausion", "errrel", "errgroup");
             DataAccess.ReturnErrInfoTable(language, "ErrInfo", ref faults);
             Assert.AreEqual(cause, faults.Select("errcode = '" + code + "'")[1]["errcausion"]);
+        }
+
+        [Test]
+        public void EachReadReturnsTheTableOnce()
+        {
+            DataTable first = Table("control_name", "control_text");
+            DataAccess.ReturnLanguageTable(0, "Language", ref first);
+            DataTable second = Table("control_name", "control_text");
+            DataAccess.ReturnLanguageTable(1, "Language", ref second);
+            Assert.AreEqual(first.Rows.Count, second.Rows.Count);
+            DataTable faults = Table("errid", "errcode", "errcausion", "errrel", "errgroup");
+            DataAccess.ReturnErrInfoTable(0, "ErrInfo", ref faults);
+            DataTable again = Table("errid", "errcode", "errcausion", "errrel", "errgroup");
+            DataAccess.ReturnErrInfoTable(0, "ErrInfo", ref again);
+            Assert.AreEqual(faults.Rows.Count, again.Rows.Count);
+        }
+
+        [Test]
+        public void AChineseTextWithoutSeparatorIsEmpty()
+        {
+            MethodInfo text = typeof(DataAccess).GetMethod("Interface", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.AreEqual("", text.Invoke(null, new object[] { 1, "E001" }));
+            Assert.AreEqual("E001", text.Invoke(null, new object[] { 0, "E001" }));
         }
 
         [Test]

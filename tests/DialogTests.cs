@@ -67,6 +67,7 @@ namespace fennelin.Tests
         {
             Assert.AreEqual(1234, DSP.WriteDataEx(0, "12.34", 2));
             Assert.AreEqual(105, DSP.WriteDataEx(0, "10.5", 1));
+            Assert.AreEqual(1999, DSP.WriteDataEx(0, "19.99", 2));
             Assert.AreEqual(0x21, DSP.WriteDataEx(0, "21", 8));
             Assert.AreEqual(0x123, DSP.WriteDataEx(0, "123", 12));
             Assert.AreEqual(0x0FFF, DSP.WriteDataEx(0, "0FFF", 16));

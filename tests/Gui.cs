@@ -1,11 +1,9 @@
 using System;
-using System.Data;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using fennelin.com;
-using fennelin.database;
 
 namespace fennelin.Tests
 {
@@ -98,8 +96,6 @@ namespace fennelin.Tests
 
         public static Login Login(int language, int mode = 0, string address = "5")
         {
-            // DataAccess keeps its tables for the process, and the program logs in once a process.
-            ((DataSet)typeof(DataAccess).GetField("ds", Any).GetValue(null)).Clear();
             Login lg = new Login();
             Answer(form =>
             {

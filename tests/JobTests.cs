@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -48,6 +49,12 @@ namespace fennelin.Tests
         void WaitForWorker()
         {
             Assert.IsTrue(Gui.Pump(() => Get<Thread>("thread_cmdwrite") != null && !Get<Thread>("thread_cmdwrite").IsAlive, 20000));
+        }
+
+        /// <summary>Holds or releases the port's busy flag, as a timer's request does.</summary>
+        void Busy(bool held)
+        {
+            typeof(MainForm).GetField("enter_dsp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, held);
         }
 
         void DoubleClickGroup(string group)
@@ -101,7 +108,12 @@ namespace fennelin.Tests
             Gui.Write(0x0100, 1234);
             Gui.Write(0x0101, 56);
             Gui.Write(0x0202, 8000);
-            ReadGroup("P1");
+            Busy(true);
+            DoubleClickGroup("P1");
+            Gui.Pump(() => false, 300);
+            Assert.IsTrue(Get<bool>("enter_dsp"), "the read waits for the timer's request");
+            Busy(false);
+            WaitForWorker();
             Assert.AreEqual("12.34Hz", Value("P1.00"));
             Assert.AreEqual("5.6s", Value("P1.01"));
             ReadGroup("P2");
@@ -117,13 +129,13 @@ namespace fennelin.Tests
             Gui.Answer(editor =>
             {
                 shown = Gui.Get<TextBox>(editor, "value0").Text;
-                Gui.Text(editor, "value0", "23.45");
+                Gui.Text(editor, "value0", "19.99");
                 Gui.Click(editor, "ok");
             });
             MouseOnCell(Get<DataGridView>("dgv"), Row("P1.00"), "OnMouseDoubleClick", MouseButtons.Left, 2);
             Assert.AreEqual("10.00", shown);
-            Assert.AreEqual("23.45Hz", Value("P1.00"));
-            Assert.AreEqual(2345, Gui.Read(0x0100));
+            Assert.AreEqual("19.99Hz", Value("P1.00"));
+            Assert.AreEqual(1999, Gui.Read(0x0100));
         }
 
         [TestCase("P3", "P3.00")]
@@ -167,7 +179,12 @@ namespace fennelin.Tests
             Gui.Write(0x0B05, 777);
             Gui.Write(0x0E00, 9);
             AnswerAddress("5");
+            Busy(true);
             Gui.Click(main, "upload");
+            // No pumping: the worker stops at its first progress report, after its first row.
+            Thread.Sleep(300);
+            Assert.IsTrue(Get<bool>("enter_dsp"), "the upload waits for the timer's request");
+            Busy(false);
             WaitForWorker();
             Assert.AreEqual(85, Gui.Read(0x0101));
             Assert.AreEqual(120, Gui.Read(0x030D));
@@ -213,6 +230,10 @@ namespace fennelin.Tests
             Gui.Click(main, "start");
             List<PointF> points = Gui.Get<List<PointF>>(Get<object>("wave_ch1"), "list_rd");
             Assert.IsTrue(Gui.Pump(() => points.Count >= 10 && Get<Label>("xinghao").Text.EndsWith(":63")));
+            TrackBar rate = Get<TrackBar>("y_rate_ch1");
+            Gui.Raise(rate, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Gui.Raise(rate, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.IsTrue(Get<System.Timers.Timer>("timer_wave").Enabled, "sampling resumes when the slider is let go");
             Gui.Click(main, "pause");
             Assert.IsTrue(Gui.Pump(() => !Get<bool>("IsWaveTimeRun")));
             int count = points.Count;
@@ -244,7 +265,7 @@ namespace fennelin.Tests
         public void ControlCommandsReachTheDriveAndTheLampsFollow()
         {
             Tab("control");
-            Gui.Text(main, "frequenset", "12.34");
+            Gui.Text(main, "frequenset", "19.99");
             Gui.Click(main, "DownLoadFC");
             Get<ComboBox>("dbit0s").SelectedIndex = 1;
             Get<ComboBox>("dbit2s").SelectedIndex = 1;
@@ -259,7 +280,7 @@ namespace fennelin.Tests
             Assert.IsTrue(Gui.Pump(() => Get<Label>("status_normal").ForeColor == Color.LimeGreen));
             Tab("parameters");
             Assert.IsTrue(Gui.Pump(() => !Get<bool>("IsRunTimerStart")));
-            Assert.AreEqual(1234, Gui.Read(0x3201));
+            Assert.AreEqual(1999, Gui.Read(0x3201));
             Assert.AreEqual(5, Gui.Read(0x330B));
         }
 

@@ -21,6 +21,8 @@ namespace fennelin.Tests
                 TreeView tree = Gui.Get<TreeView>(main, "treeview");
                 Assert.AreEqual(language == 0 ? "Function parameters" : "功能参数", tree.Nodes[0].Text);
                 Assert.AreEqual(group, tree.Nodes[0].Nodes[1].Text);
+                Login lg = Gui.Get<Login>(main, "lg");
+                Assert.AreEqual(lg.Login_language_english.Rows.Count, lg.Login_language_chinese.Rows.Count);
             }
             finally
             {

@@ -60,12 +60,12 @@ namespace fennelin.com
         #endregion
 
         /// <summary>
-        /// Opens the shared port if it is not already open. It always returns false, so callers
-        /// must rely on the absence of an exception to know the open worked.
+        /// Opens the shared port if it is not already open and returns true once it is open; a port
+        /// that does not open throws.
         /// </summary>
         public static bool OpenCom(int language)
         {
-            Boolean result = false; 
+            Boolean result = true; 
             try
             {
                 // The static port is set only by the parameterised constructor or the property;
@@ -548,13 +548,13 @@ namespace fennelin.com
             {
                 throw new ExceptionErrCom(ex.Message);
             }
-            catch (IOException)
+            catch (IOException ex)
             {
-
+                throw new ExceptionErrCom(ex.Message);
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException ex)
             {
-
+                throw new ExceptionErrCom(ex.Message);
             }
             catch (ThreadAbortException)
             {
@@ -627,13 +627,13 @@ namespace fennelin.com
             {
                 throw new ExceptionErrCom(ex.Message);
             }
-            catch (IOException)
+            catch (IOException ex)
             {
-
+                throw new ExceptionErrCom(ex.Message);
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException ex)
             {
-
+                throw new ExceptionErrCom(ex.Message);
             }
             catch (ThreadAbortException)
             {
@@ -721,7 +721,7 @@ namespace fennelin.com
                 {
                     Double temp = 0;
                     temp = Convert.ToDouble(str_value);
-                    data = (ushort)(temp * Math.Pow(10, precesion));
+                    data = (ushort)Math.Round(temp * Math.Pow(10, precesion));
                 }
                 else//数据为16进制
                 {
@@ -939,7 +939,7 @@ namespace fennelin.com
                         id = (ushort)(0x0f00 + Convert.ToInt16(mc[1].Value));
                         break;
                     default:
-                        break;
+                        throw new System.Exception("Fail to match the function id");
                 }
             }
             else

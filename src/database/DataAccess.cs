@@ -19,6 +19,7 @@ namespace fennelin.database
 
             try
             {
+              ds.Clear();
               dataAdapter = new OleDbDataAdapter(strsql, connection);
               dataAdapter.Fill(ds, "yuyan");
               
@@ -47,6 +48,7 @@ namespace fennelin.database
             strsql = "select * from " + QuoteName(tablename);
             try
             {
+                ds.Clear();
                 dataAdapter = new OleDbDataAdapter(strsql, connection);
                 dataAdapter.Fill(ds, "Function");
                 
@@ -89,6 +91,7 @@ namespace fennelin.database
             strsql = "select * from " + QuoteName(tablename);
             try
             {
+                ds.Clear();
                 dataAdapter = new OleDbDataAdapter(strsql, connection);
                 dataAdapter.Fill(ds, "EditInfo");
                 
@@ -136,6 +139,7 @@ namespace fennelin.database
             strsql = "select * from " + QuoteName(tablename);
             try
             {
+                ds.Clear();
                 dataAdapter = new OleDbDataAdapter(strsql, connection);
                 dataAdapter.Fill(ds, "ErrInfo");
                 
@@ -200,7 +204,7 @@ namespace fennelin.database
                 {
                     j = language_str.IndexOf("<");
                     k = language_str.Length;
-                    if (k != -1)
+                    if (j != -1)
                     {
                         label = language_str.Substring(0, j);
                     }

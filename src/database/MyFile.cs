@@ -38,18 +38,24 @@ namespace fennelin.database
             FileStream fs = null;
             //以创建的方式打开文件 
             fs = new FileStream(filename, FileMode.Create);
-            //以带架构的XML格式写入表
-            if (dt != null)
+            try
             {
-                DataTable table = dt;
-                if (string.IsNullOrEmpty(table.TableName))
+                //以带架构的XML格式写入表
+                if (dt != null)
                 {
-                    table = dt.Copy();
-                    table.TableName = "Table";
+                    DataTable table = dt;
+                    if (string.IsNullOrEmpty(table.TableName))
+                    {
+                        table = dt.Copy();
+                        table.TableName = "Table";
+                    }
+                    table.WriteXml(fs, XmlWriteMode.WriteSchema);
                 }
-                table.WriteXml(fs, XmlWriteMode.WriteSchema);
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
         /// <summary>
         /// 加载DataTable
@@ -61,17 +67,23 @@ namespace fennelin.database
             FileStream fs = null;
             //以打开的方式打开文件 
             fs = new FileStream(filename, FileMode.Open);
-            //读取带架构的XML，禁止DTD和外部实体
-            XmlReaderSettings settings = new XmlReaderSettings();
-            settings.DtdProcessing = DtdProcessing.Prohibit;
-            settings.XmlResolver = null;
-            DataTable table = new DataTable();
-            using (XmlReader reader = XmlReader.Create(fs, settings))
+            try
             {
-                table.ReadXml(reader);
+                //读取带架构的XML，禁止DTD和外部实体
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.DtdProcessing = DtdProcessing.Prohibit;
+                settings.XmlResolver = null;
+                DataTable table = new DataTable();
+                using (XmlReader reader = XmlReader.Create(fs, settings))
+                {
+                    table.ReadXml(reader);
+                }
+                dt = table;
             }
-            dt = table;
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
     }
 }
