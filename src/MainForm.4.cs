@@ -569,12 +569,18 @@ namespace fennelin
         /// <summary>
         /// Debounces the link status. The label turns red only after three failures in a row, and
         /// it is rewritten only when the state changes. The count stops at three, so a single
-        /// success brings back the normal label.
+        /// success brings back the normal label. Workers and timers hand the call to the UI
+        /// thread, which owns the status bar.
         /// </summary>
         private void CheckConnect(bool IsConnect)
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new Action<bool>(this.CheckConnect), IsConnect);
+                    return;
+                }
                 int num = 3;
                 if (IsConnect)
                 {

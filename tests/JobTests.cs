@@ -348,6 +348,8 @@ namespace fennelin.Tests
         [Test]
         public void SlaveAddressSettingMovesTheNextRead()
         {
+            bool offThread = false;
+            Get<ToolStripStatusLabel>("comconnected").TextChanged += delegate { offThread |= main.InvokeRequired; };
             AnswerAddress("9");
             Gui.Click(main, "slaveaddress");
             Assert.AreEqual("SlavePcAddress:9", Get<ToolStripStatusLabel>("slavepcaddress_lable").Text);
@@ -362,6 +364,7 @@ namespace fennelin.Tests
             ReadGroup("P1");
             Assert.AreEqual("42.00Hz", Value("P1.00"));
             Assert.AreEqual("COM Communication:Normal", Get<ToolStripStatusLabel>("comconnected").Text);
+            Assert.IsFalse(offThread, "the worker hands the link status to the UI thread");
         }
 
         [Test]
