@@ -141,7 +141,7 @@ namespace fennelin
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.ch3 = new fennelin.MyControlBox.MyComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.y_start_ch5 = new System.Windows.Forms.TrackBar();
+            this.y_start_ch3 = new System.Windows.Forms.TrackBar();
             this.label6 = new System.Windows.Forms.Label();
             this.y_rate_ch3 = new System.Windows.Forms.TrackBar();
             this.y_rate_ch3_base = new System.Windows.Forms.ComboBox();
@@ -1219,7 +1219,7 @@ namespace fennelin
             // 
             this.groupBox3.Controls.Add(this.ch3);
             this.groupBox3.Controls.Add(this.label1);
-            this.groupBox3.Controls.Add(this.y_start_ch5);
+            this.groupBox3.Controls.Add(this.y_start_ch3);
             this.groupBox3.Controls.Add(this.label6);
             this.groupBox3.Controls.Add(this.y_rate_ch3);
             this.groupBox3.Controls.Add(this.y_rate_ch3_base);
@@ -1247,17 +1247,17 @@ namespace fennelin
             this.label1.Name = "label1";
             this.label1.Text = "Y0";
             // 
-            // y_start_ch5
+            // y_start_ch3
             // 
-            this.y_start_ch5.AutoSize = false;
-            this.y_start_ch5.Location = new System.Drawing.Point(40, 52);
-            this.y_start_ch5.Maximum = 400;
-            this.y_start_ch5.Name = "y_start_ch5";
-            this.y_start_ch5.Size = new System.Drawing.Size(144, 32);
-            this.y_start_ch5.TickFrequency = 50;
-            this.y_start_ch5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.y_start_ch5_MouseDown);
-            this.y_start_ch5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.y_start_ch5_MouseUp);
-            this.y_start_ch5.Scroll += new System.EventHandler(this.y_start_ch5_Scroll);
+            this.y_start_ch3.AutoSize = false;
+            this.y_start_ch3.Location = new System.Drawing.Point(40, 52);
+            this.y_start_ch3.Maximum = 400;
+            this.y_start_ch3.Name = "y_start_ch3";
+            this.y_start_ch3.Size = new System.Drawing.Size(144, 32);
+            this.y_start_ch3.TickFrequency = 50;
+            this.y_start_ch3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.y_start_ch3_MouseDown);
+            this.y_start_ch3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.y_start_ch3_MouseUp);
+            this.y_start_ch3.Scroll += new System.EventHandler(this.y_start_ch3_Scroll);
             // 
             // label6
             // 

@@ -209,10 +209,10 @@ namespace fennelin
             //draw start lines
             graphic.DrawString("Time:" + Convert.ToString(x_rate_ex_new) + "s", drawFont, fondbrush, new PointF(250, 5));
             // Each channel's start line is placed from the bottom of the panel, so a slider value
-            // of 100 draws it at y 300. Channel 3 takes its value from y_start_ch5.
+            // of 100 draws it at y 300.
             graphic.DrawLine(wave_ch1.pen_starty, 0, 400 - y_start_ch1.Value, 500, 400 - y_start_ch1.Value);
             graphic.DrawLine(wave_ch2.pen_starty, 0, 400 - y_start_ch2.Value, 500, 400 - y_start_ch2.Value);
-            graphic.DrawLine(wave_ch3.pen_starty, 0, 400 - y_start_ch5.Value, 500, 400 - y_start_ch5.Value);
+            graphic.DrawLine(wave_ch3.pen_starty, 0, 400 - y_start_ch3.Value, 500, 400 - y_start_ch3.Value);
             graphic.DrawLine(wave_ch4.pen_starty, 0, 400 - y_start_ch4.Value, 500, 400 - y_start_ch4.Value);
             //ratex
             graphic.DrawString("CH1:" + Convert.ToString(y_rate_ch1.Value + Convert.ToSingle(y_rate_ch1_base.Text)) + "/", drawFont, fondbrush, new PointF(0, 5));

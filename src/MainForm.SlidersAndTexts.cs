@@ -449,19 +449,18 @@ namespace fennelin
             this.oscillograph.Invalidate();
         }
 
-        private void y_start_ch5_MouseDown(object sender, MouseEventArgs e)
+        private void y_start_ch3_MouseDown(object sender, MouseEventArgs e)
         {
             this.CheckMouseDown();
         }
 
-        private void y_start_ch5_MouseUp(object sender, MouseEventArgs e)
+        private void y_start_ch3_MouseUp(object sender, MouseEventArgs e)
         {
-            // This handler moves the offset of wave_ch3.
-            this.CheckMouseUp_Y(this.y_start_ch5.Value, ref this.wave_ch3);
+            this.CheckMouseUp_Y(this.y_start_ch3.Value, ref this.wave_ch3);
             this.oscillograph.Invalidate();
         }
 
-        private void y_start_ch5_Scroll(object sender, EventArgs e)
+        private void y_start_ch3_Scroll(object sender, EventArgs e)
         {
             this.oscillograph.Invalidate();
         }

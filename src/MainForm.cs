@@ -94,7 +94,7 @@ namespace fennelin
         private Label label12;
         private GroupBox groupBox3;
         private fennelin.MyControlBox.MyComboBox ch3;
-        private TrackBar y_start_ch5;
+        private TrackBar y_start_ch3;
         private Label label1;
         private TrackBar y_rate_ch3;
         private Label label6;
