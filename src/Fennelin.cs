@@ -458,7 +458,7 @@ namespace fennelin
     /// </summary>
     class DtOperate
     {
-        public DataTable table_name;
+        public DataTable table;
         /// <summary>
         /// Static, so each new DtOperate overwrites the count shared by all instances. The operated
         /// argument is ignored.
@@ -466,7 +466,7 @@ namespace fennelin
         public static int false_count;
         public DtOperate(DataTable table, bool operated, int fal_count)
         {
-            table_name = table.Copy();
+            this.table = table.Copy();
             false_count = fal_count;
           
         }
@@ -476,7 +476,7 @@ namespace fennelin
     /// </summary>
     class Wave
     {
-        public string test_value;
+        public string reading;
         public Pen pen_wave;
         public Pen pen_starty;
         public int collect_f;
@@ -492,12 +492,12 @@ namespace fennelin
         public bool IsFull;
         public bool IsTimeRate;
         public bool IsSelected;
-        public string test_danwei;
-        public byte test_object;
-        public byte test_precesion;
+        public string unit;
+        public byte register;
+        public byte precision;
         public Wave()
         {
-            test_value = "";
+            reading = "";
             pen_wave = new Pen(Color.FromArgb(0, 255, 0));
             pen_starty = new Pen(Color.FromArgb(255, 255, 128));
             pen_starty.StartCap = System.Drawing.Drawing2D.LineCap.DiamondAnchor;
@@ -511,7 +511,7 @@ namespace fennelin
             // Initial vertical scale factor of 10.
             y_rate_ex = 10;
             list_rd = new List<PointF>();
-            test_danwei = "";
+            unit = "";
         }
     }
 }

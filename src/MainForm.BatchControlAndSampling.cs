@@ -397,7 +397,7 @@ namespace fennelin
 
 		private void rev_Click(object sender, System.EventArgs e)
 		{
-			IsDwon_REV=true;
+			IsDown_REV=true;
 		}
 
 		private void stop_Click(object sender, System.EventArgs e)
@@ -443,9 +443,9 @@ namespace fennelin
 						// stop code. Before any Run or Reverse its initial value decides the code.
 						fwdrev=1;					
 					}
-					if(IsDwon_REV)
+					if(IsDown_REV)
 					{
-						IsDwon_REV=false;
+						IsDown_REV=false;
 						returndata = dsp.WriteCmd(
 							lg.Language,
 							ComunicationMode,
@@ -1084,11 +1084,11 @@ namespace fennelin
 					pcaddress,
 					0x03,
 					0x33,
-					wave_ch.test_object,
+					wave_ch.register,
 					0x00,
 					0x01,
-					wave_ch.test_precesion,
-					wave_ch.test_danwei);
+					wave_ch.precision,
+					wave_ch.unit);
 				// Maps the reading onto a 400-pixel-high canvas with the y-axis inverted. Each 50
 				// px of plot height spans y_rate_ex units above the channel's baseline.
 				xy.Y=400f-wave_ch.wave_ystart-returndata.org_data*((float)50)/wave_ch.y_rate_ex;
@@ -1113,7 +1113,7 @@ namespace fennelin
 					}
 					wave_ch.IsFull=true;
 				}
-				wave_ch.test_value=Convert.ToString(returndata.org_data)+wave_ch.test_danwei;
+				wave_ch.reading=Convert.ToString(returndata.org_data)+wave_ch.unit;
 				oscillograph.Invalidate();
 				CheckConnect(true);
 			}
@@ -1199,105 +1199,105 @@ namespace fennelin
 					wave_ch.IsSelected=false;
 					break;
 				case 1:
-					wave_ch.test_object=0x03;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="Hz";
+					wave_ch.register=0x03;
+					wave_ch.precision=2;
+					wave_ch.unit="Hz";
 					wave_ch.IsSelected=true;
 					break;
 				case 2:
-					wave_ch.test_object=0x04;
-					wave_ch.test_precesion=1;
-					wave_ch.test_danwei="A";
+					wave_ch.register=0x04;
+					wave_ch.precision=1;
+					wave_ch.unit="A";
 					wave_ch.IsSelected=true;
 					break;
 				case 3:
-					wave_ch.test_object=0x05;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="v";
+					wave_ch.register=0x05;
+					wave_ch.precision=0;
+					wave_ch.unit="v";
 					wave_ch.IsSelected=true;
 					break;
 				case 4:
-					wave_ch.test_object=0x06;
-					wave_ch.test_precesion=1;
-					wave_ch.test_danwei="%";
+					wave_ch.register=0x06;
+					wave_ch.precision=1;
+					wave_ch.unit="%";
 					wave_ch.IsSelected=true;
 					break;
 				case 5:
-					wave_ch.test_object=0x07;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x07;
+					wave_ch.precision=0;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 6:
-					wave_ch.test_object=0x08;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="v";
+					wave_ch.register=0x08;
+					wave_ch.precision=0;
+					wave_ch.unit="v";
 					wave_ch.IsSelected=true;
 					break;
 				case 7:
-					wave_ch.test_object=0x0009;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x0009;
+					wave_ch.precision=0;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 8:
-					wave_ch.test_object=0x0A;
-					wave_ch.test_precesion=1;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x0A;
+					wave_ch.precision=1;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 9:
-					wave_ch.test_object=0x0C;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="Hz";
+					wave_ch.register=0x0C;
+					wave_ch.precision=2;
+					wave_ch.unit="Hz";
 					wave_ch.IsSelected=true;
 					break;
 				case 10:
-					wave_ch.test_object=0x0D;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x0D;
+					wave_ch.precision=0;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 11:
-					wave_ch.test_object=0x0E;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="%";
+					wave_ch.register=0x0E;
+					wave_ch.precision=2;
+					wave_ch.unit="%";
 					wave_ch.IsSelected=true;
 					break;
 				case 12:
-					wave_ch.test_object=0x0F;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="%";
+					wave_ch.register=0x0F;
+					wave_ch.precision=2;
+					wave_ch.unit="%";
 					wave_ch.IsSelected=true;
 					break;
 				case 13:
-					wave_ch.test_object=0x10;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x10;
+					wave_ch.precision=0;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 14:
-					wave_ch.test_object=0x11;
-					wave_ch.test_precesion=0;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x11;
+					wave_ch.precision=0;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 15:
-					wave_ch.test_object=0x12;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x12;
+					wave_ch.precision=2;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 16:
-					wave_ch.test_object=0x13;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x13;
+					wave_ch.precision=2;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 				case 17:
-					wave_ch.test_object=0x14;
-					wave_ch.test_precesion=2;
-					wave_ch.test_danwei="";
+					wave_ch.register=0x14;
+					wave_ch.precision=2;
+					wave_ch.unit="";
 					wave_ch.IsSelected=true;
 					break;
 			} 

@@ -429,7 +429,7 @@ namespace fennelin
             this.aboutus.Name = "aboutus";
             this.aboutus.Size = new System.Drawing.Size(180, 22);
             this.aboutus.Text = "关于我们";
-            this.aboutus.Click += new System.EventHandler(this.aboutus_Click_1);
+            this.aboutus.Click += new System.EventHandler(this.aboutus_Click);
             // 
             // status
             // 

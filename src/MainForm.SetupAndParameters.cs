@@ -38,7 +38,7 @@ namespace fennelin
         private DataTable dt_monitor = new DataTable();
         #endregion
         //初始化
-        private void InitializeVairables()
+        private void InitializeVariables()
         {
             dgv.AutoGenerateColumns = false;
             dgv_batchedit.AutoGenerateColumns = false;
@@ -219,11 +219,11 @@ namespace fennelin
             graphic.DrawString("CH2:" + Convert.ToString(y_rate_ch2.Value + Convert.ToSingle(y_rate_ch2_base.Text)) + "/", drawFont, fondbrush, new PointF(0, 20));
             graphic.DrawString("CH3:" + Convert.ToString(y_rate_ch3.Value + Convert.ToSingle(y_rate_ch3_base.Text)) + "/", drawFont, fondbrush, new PointF(0, 35));
             graphic.DrawString("CH4:" + Convert.ToString(y_rate_ch4.Value + Convert.ToSingle(y_rate_ch4_base.Text)) + "/", drawFont, fondbrush, new PointF(0, 50));
-            //test_value
-            graphic.DrawString("V_CH1:" + wave_ch1.test_value, drawFont, fondbrush, new PointF(400, 5));
-            graphic.DrawString("V_CH2:" + wave_ch2.test_value, drawFont, fondbrush, new PointF(400, 20));
-            graphic.DrawString("V_CH3:" + wave_ch3.test_value, drawFont, fondbrush, new PointF(400, 35));
-            graphic.DrawString("V_CH4:" + wave_ch4.test_value, drawFont, fondbrush, new PointF(400, 50));
+            //reading
+            graphic.DrawString("V_CH1:" + wave_ch1.reading, drawFont, fondbrush, new PointF(400, 5));
+            graphic.DrawString("V_CH2:" + wave_ch2.reading, drawFont, fondbrush, new PointF(400, 20));
+            graphic.DrawString("V_CH3:" + wave_ch3.reading, drawFont, fondbrush, new PointF(400, 35));
+            graphic.DrawString("V_CH4:" + wave_ch4.reading, drawFont, fondbrush, new PointF(400, 50));
         }
         private void DrawCh(Wave wave_ch)
         {
@@ -243,7 +243,7 @@ namespace fennelin
             {
                 control_name = (string)dr["control_name"];
                 control_text = (string)dr["control_text"];
-                jiemianys(control_name, control_text);
+                SetControlText(control_name, control_text);
             }
         }
         //初始化读取表
@@ -502,52 +502,52 @@ namespace fennelin
                 switch (node_switch)
                 {
                     case "P0":
-                        Test("P0",p0);
+                        ShowGroup("P0",p0);
                         break;
                     case "P1":
-                        Test("P1",p1);
+                        ShowGroup("P1",p1);
                         break;
                     case "P2":
-                        Test("P2",p2);
+                        ShowGroup("P2",p2);
                         break;
                     case "P3":
-                        Test("P3",p3);
+                        ShowGroup("P3",p3);
                         break;
                     case "P4":
-                        Test("P4",p4);
+                        ShowGroup("P4",p4);
                         break;
                     case "P5":
-                        Test("P5",p5);
+                        ShowGroup("P5",p5);
                         break;
                     case "P6":
-                        Test("P6",p6);
+                        ShowGroup("P6",p6);
                         break;
                     case "P7":
-                        Test("P7",p7);
+                        ShowGroup("P7",p7);
                         break;
                     case "P8":
-                        Test("P8",p8);
+                        ShowGroup("P8",p8);
                         break;
                     case "P9":
-                        Test("P9",p9);
+                        ShowGroup("P9",p9);
                         break;
                     case "PA":
-                        Test("PA",pa);
+                        ShowGroup("PA",pa);
                         break;
                     case "PB":
-                        Test("PB",pb);
+                        ShowGroup("PB",pb);
                         break;
                     case "PC":
-                        Test("PC",pc);
+                        ShowGroup("PC",pc);
                         break;
                     case "PD":
-                        Test("PD",pd);
+                        ShowGroup("PD",pd);
                         break;
                     case "PE":
-                        Test("PE",pe);
+                        ShowGroup("PE",pe);
                         break;
                     case "PF":
-                        Test("PF",pf);
+                        ShowGroup("PF",pf);
                         break;
                 }
             }
@@ -556,9 +556,9 @@ namespace fennelin
             }
         }
 
-        private void Test(string tablename,DtOperate dto)
+        private void ShowGroup(string tablename,DtOperate dto)
         {
-            dt_currently = dto.table_name;
+            dt_currently = dto.table;
             dgv.DataSource = dt_currently;
             // Only one worker can use the port at a time. A new read starts only when no worker
             // exists or the last one has stopped; otherwise the user is told which group is still
@@ -567,7 +567,7 @@ namespace fennelin
             {
                 thread_cmdwrite = new Thread(ReadDataGroup);
                 thread_cmdwrite.Name = tablename;
-                thread_cmdwrite.Start(dto.table_name);
+                thread_cmdwrite.Start(dto.table);
             }
             else
             {

@@ -632,7 +632,7 @@ namespace fennelin
         /// comparison runs, with no early exit. The column lookups by name and Nodes[0] expect
         /// those columns and that node to exist.
         /// </summary>
-        private void jiemianys(string ControlName, string ControlText)
+        private void SetControlText(string ControlName, string ControlText)
         {
             if (ControlName.Equals(this.file.Name))
             {
@@ -1093,7 +1093,7 @@ namespace fennelin
             from1.Dispose();
         }
 
-        private void aboutus_Click_1(object sender, EventArgs e)
+        private void aboutus_Click(object sender, EventArgs e)
         {
             AboutUsForm form1 = new AboutUsForm(lg.Language);
             form1.ShowDialog();

@@ -360,11 +360,7 @@ namespace fennelin
         private bool IsDown_ErrStop = false;
         private bool IsDown_FreedomStop = false;
         private bool IsDown_FWD = false;
-        /// <summary>
-        /// Spelled IsDwon_REV, unlike its siblings; search for this spelling when tracing the
-        /// reverse command.
-        /// </summary>
-        private bool IsDwon_REV = false;
+        private bool IsDown_REV = false;
         private bool IsDown_Stop = false;
         private bool IsDown_Reset = false;
 
@@ -392,10 +388,10 @@ namespace fennelin
         #region 构造函数
         public MainForm()
         {
-            // The controls must exist before InitializeVairables runs, because the variables setup
+            // The controls must exist before InitializeVariables runs, because the variables setup
             // can bind to them.
             InitializeComponent();         
-            InitializeVairables();        
+            InitializeVariables();        
         }
 
         #endregion
