@@ -42,14 +42,14 @@ namespace fennelin
         /// 12 and 16 mean two, three or four 4-bit option digits. str_value is the current value
         /// read from the drive.
         /// </summary>
-        public EditForm(String str_funcid,String funcid, byte precesion1, String danweii,int language,String str_value)
+        public EditForm(String str_funcid,String funcid, byte precesion1, String unit,int language,String str_value)
             : this()//语言，0为英文，1为中文；
         {
             this.func_id = funcid;
             this.precesion = precesion1;
 
             this.funcgroup.Text = str_funcid;
-            this.danwei.Text = danweii;
+            this.danwei.Text = unit;
 
             // Must run before EndbleControl, because it sets the enable_* flags that EndbleControl
             // copies onto the controls.

@@ -143,7 +143,7 @@ namespace fennelin.com
         }
 
         //数据封装
-        private byte[] CmdCombin(byte adress, byte func, byte start, byte end, byte storyh, byte storyl)
+        private byte[] CmdCombin(byte adress, byte func, byte start, byte end, byte data_h, byte data_l)
         {
             byte[] data = new byte[8];
             ushort cal_crc = 0;
@@ -167,8 +167,8 @@ namespace fennelin.com
                     data[1] = 0x06;
                     data[2] = start;
                     data[3] = end;
-                    data[4] = storyh;
-                    data[5] = storyl;
+                    data[4] = data_h;
+                    data[5] = data_l;
                     cal_crc = CRC(data, 6);
                     data[6] = (byte)((cal_crc >> 8) & 0xff);
                     data[7] = (byte)(cal_crc & 0xff);
@@ -182,8 +182,8 @@ namespace fennelin.com
                     // Functions 0x08 and 0x42 always send zero in the third byte and ignore start.
                     data[2] = 0x00;
                     data[3] = end;
-                    data[4] = storyh;
-                    data[5] = storyl;
+                    data[4] = data_h;
+                    data[5] = data_l;
                     cal_crc = CRC(data, 6);
                     data[6] = (byte)((cal_crc >> 8) & 0xff);
                     data[7] = (byte)(cal_crc & 0xff);
@@ -193,8 +193,8 @@ namespace fennelin.com
                     data[1] = 0x042;
                     data[2] = 0x00;
                     data[3] = end;
-                    data[4] = storyh;
-                    data[5] = storyl;
+                    data[4] = data_h;
+                    data[5] = data_l;
                     cal_crc = CRC(data, 6);
                     data[6] = (byte)((cal_crc >> 8) & 0xff);
                     data[7] = (byte)(cal_crc & 0xff);
@@ -204,8 +204,8 @@ namespace fennelin.com
                     data[1] = 0x41;
                     data[2] = start;
                     data[3] = end;
-                    data[4] = storyh;
-                    data[5] = storyl;
+                    data[4] = data_h;
+                    data[5] = data_l;
                     cal_crc = CRC(data, 6);
                     data[6] = (byte)((cal_crc >> 8) & 0xff);
                     data[7] = (byte)(cal_crc & 0xff);
@@ -218,7 +218,7 @@ namespace fennelin.com
         }
 
         //数据解包
-        private bool Depress(int mode, byte[] read, ref ushort data, byte func)
+        private bool Unpack(int mode, byte[] read, ref ushort data, byte func)
         {
             bool result = false;
             switch (func)
@@ -295,9 +295,9 @@ namespace fennelin.com
 
         //ASCII数据封装
         //将16进制的数据转换为ASCII码，再加上头尾码
-        private byte[] AsciiCmdCombin(byte adress, byte func, byte start, byte end, byte storyh, byte storyl)
+        private byte[] AsciiCmdCombin(byte adress, byte func, byte start, byte end, byte data_h, byte data_l)
         {
-            byte[] data_temp = CmdCombin(adress, func, start, end, storyh, storyl);
+            byte[] data_temp = CmdCombin(adress, func, start, end, data_h, data_l);
             byte lrc = LRC(data_temp, data_temp.Length - 2);
             // Seven slots: the six payload bytes and the LRC in the last slot. The copy loop stops
             // one short so the LRC is not overwritten.
@@ -309,18 +309,18 @@ namespace fennelin.com
             }
             data_calata[data_calata.Length - 1] = lrc;
             byte[] data_ascii = new byte[data_calata.Length * 2];
-            byte hight, low;
+            byte high, low;
             for (i = 0; i < data_calata.Length; i++)
             {
-                hight = (byte)((data_calata[i] & 0xf0) >> 4);
-                if (hight > 9)
+                high = (byte)((data_calata[i] & 0xf0) >> 4);
+                if (high > 9)
                 {
                     // 0x37 maps nibble 10..15 to 'A'..'F'; 0x30 maps 0..9 to '0'..'9'.
-                    hight += 0x37;
+                    high += 0x37;
                 }
                 else
                 {
-                    hight += 0x30;
+                    high += 0x30;
                 }
                 low = (byte)(data_calata[i] & 0x0f);
                 if (low > 9)
@@ -331,7 +331,7 @@ namespace fennelin.com
                 {
                     low += 0x30;
                 }
-                data_ascii[2 * i] = hight;
+                data_ascii[2 * i] = high;
                 data_ascii[2 * i + 1] = low;
             }
             byte[] data = new byte[data_ascii.Length + 3];
@@ -384,12 +384,12 @@ namespace fennelin.com
         /// <param name="func">功能码</param>
         /// <param name="start">起始地址</param>
         /// <param name="end">结束地址</param>
-        /// <param name="storyh">写入的高8位</param>
-        /// <param name="storyl">写入的低8位</param>
+        /// <param name="data_h">写入的高8位</param>
+        /// <param name="data_l">写入的低8位</param>
         /// <param name="precision">精度</param>
-        /// <param name="danwei">单位</param>
+        /// <param name="unit">单位</param>
         /// <returns></returns>
-        public ReturnData WriteCmd(int language, int mode, byte adress, byte func, byte start, byte end, byte storyh, byte storyl, byte precision, String danwei)
+        public ReturnData WriteCmd(int language, int mode, byte adress, byte func, byte start, byte end, byte data_h, byte data_l, byte precision, String unit)
         {
             ushort data=0;//返回的数据
             float value=0;
@@ -401,11 +401,11 @@ namespace fennelin.com
                 List<byte> result = new List<byte>();
                 if (mode == 0)
                 {
-                    result = RtuCommand(language, adress, func, start, end, storyh, storyl);
+                    result = RtuCommand(language, adress, func, start, end, data_h, data_l);
                 }
                 if (mode == 1)
                 {
-                    result  = AsciiCommand(language, adress, func, start, end, storyh, storyl);
+                    result  = AsciiCommand(language, adress, func, start, end, data_h, data_l);
                 }
                 byte[] dataresult = result.ToArray();//将返回数据由List<byte>类型转换为Byte数组类型
 
@@ -437,9 +437,9 @@ namespace fennelin.com
                 {
                     // The function byte of the reply, not the requested func, chooses the layout,
                     // so the device must echo it.
-                    if (Depress(mode, dataresult, ref data, dataresult[1]))
+                    if (Unpack(mode, dataresult, ref data, dataresult[1]))
                     {
-                        hex = BackDataEx(danwei, precision, data, out value);
+                        hex = BackDataEx(unit, precision, data, out value);
                     }
                     else
                     {
@@ -486,12 +486,12 @@ namespace fennelin.com
         }
 
         //Modbus Rtu通讯函数
-        private List<byte> RtuCommand(int language, byte adress, byte func, byte start, byte end, byte storyh, byte storyl)
+        private List<byte> RtuCommand(int language, byte adress, byte func, byte start, byte end, byte data_h, byte data_l)
         {
             List<byte> result = new List<byte>();
             try
             {
-                byte[] data = CmdCombin(adress, func, start, end, storyh, storyl);
+                byte[] data = CmdCombin(adress, func, start, end, data_h, data_l);
                 serialPort.DiscardInBuffer();
                 serialPort.Write(data, 0, data.Length);
                 // Five bytes is the shortest RTU reply, the exception frame.
@@ -568,12 +568,12 @@ namespace fennelin.com
         }
 
         //Modbus Ascii通讯函数
-        private List<byte> AsciiCommand(int language, byte adress, byte func, byte start, byte end, byte storyh, byte storyl)
+        private List<byte> AsciiCommand(int language, byte adress, byte func, byte start, byte end, byte data_h, byte data_l)
         {
             List<byte> result = new List<byte>();
             try
             {
-                byte[] data_cmd = AsciiCmdCombin(adress, func, start, end, storyh, storyl);
+                byte[] data_cmd = AsciiCmdCombin(adress, func, start, end, data_h, data_l);
                 serialPort.DiscardInBuffer();
                 serialPort.Write(data_cmd, 0, data_cmd.Length);
                 for (int i = 0; serialPort.BytesToRead < 11 && i < 200; i++)
@@ -678,7 +678,7 @@ namespace fennelin.com
         }
 
         //根据通讯协议，转换相关数据内容
-        private String BackDataEx(String danwei, byte precision, ushort value, out float data)
+        private String BackDataEx(String unit, byte precision, ushort value, out float data)
         {
             data = 0;
             String hex = null;//返回的数据16进制字符串
