@@ -91,7 +91,7 @@ namespace fennelin
                     Match mh = re.Match(str_value);
                     if(mh.Success == true)
                     {
-                        value0.Text = Convert.ToString(mh.Groups[0].Value);
+                        value0.Text = mh.Groups[0].Value;
                     }
                 }
 
@@ -102,10 +102,9 @@ namespace fennelin
                     // value0 = "3", value1 = "2" and value2 = "1"; "{0:X0}" prints each nibble
                     // with no padding.
                     UInt16 i = Convert.ToUInt16(str_value, 16);
-                    String s = "{0:X" + Convert.ToString(0) + "}";
-                    value0.Text = string.Format(s, (i & 0x000F));
-                    value1.Text = string.Format(s, ((i >> 4) & 0x000F));
-                    value2.Text = string.Format(s, ((i >> 8) & 0x000F));
+                    value0.Text = string.Format("{0:X0}", (i & 0x000F));
+                    value1.Text = string.Format("{0:X0}", ((i >> 4) & 0x000F));
+                    value2.Text = string.Format("{0:X0}", ((i >> 8) & 0x000F));
                 }
 
                 //选择显示组定义
@@ -390,27 +389,28 @@ namespace fennelin
             try
             {
                 // Joins the slot texts from value3 down to value0, so the highest digit comes
-                // first. If all four boxes are empty, str_400 stays null, and both Convert calls
+                // first. If all four boxes are empty, digits stays null, and both Convert calls
                 // below turn null into 0.
-                String str_400 = null;
+                String digits = null;
 
                 if (!value3.Text.Equals(""))
-                    str_400 = str_400 + value3.Text;
+                    digits = digits + value3.Text;
                 if (!value2.Text.Equals(""))
-                    str_400 = str_400 + value2.Text;
+                    digits = digits + value2.Text;
                 if (!value1.Text.Equals(""))
-                    str_400 = str_400 + value1.Text;
+                    digits = digits + value1.Text;
                 if (!value0.Text.Equals(""))
-                    str_400 = str_400 + value0.Text;
+                    digits = digits + value0.Text;
 
+                // In checkbox mode value already holds the mask built by the CheckedChanged
+                // handlers.
                 if (!bool_pc)
                 { 
                     // Decimal mode: the text is scaled by 10^precesion. For example, "12.5" with
                     // precision 1 gives 125.
                     if (precesion < 8)
                     {
-                        double double_value = 0;
-                        double_value = (Convert.ToDouble(str_400));
+                        double double_value = Convert.ToDouble(digits);
                         // P2.02 is shifted by 50 before scaling. With precision 1, "-10.0" becomes
                         // 40 and then 400.
                         if (func_id.Equals("P2.02"))
@@ -422,15 +422,8 @@ namespace fennelin
                         // Digit mode: the joined slots are read as hex. For example, value1 "2"
                         // and value0 "3" give "23", which is 0x23 = 35, the inverse of InitFace's
                         // nibble split.
-                        value = Convert.ToUInt16(str_400, 16);
-                        value = Convert.ToUInt16(str_400, 16);
+                        value = Convert.ToUInt16(digits, 16);
                     }
-                }
-                else
-                {
-                    // In checkbox mode value already holds the mask built by the CheckedChanged
-                    // handlers.
-                    value = value;
                 }
 
                
@@ -505,133 +498,121 @@ namespace fennelin
             // value0 as hex padded to three digits. For example, bits 0 and 11 give 0x801 and
             // "801". The 12 bits always fit in three digits.
             if (check0.Checked == true)
-                value = value |= (UInt16)0x0001;
+                value |= 0x0001;
             else
-                value = (UInt16)(value & (UInt16)0xFFFE);
+                value = (UInt16)(value & 0xFFFE);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check1_CheckedChanged(object sender, EventArgs e)
         {
             if (check1.Checked == true)
-                value = value |= (UInt16)0x0002;
+                value |= 0x0002;
             else
-                value = (UInt16)(value & (UInt16)0xFFFD);
+                value = (UInt16)(value & 0xFFFD);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check2_CheckedChanged(object sender, EventArgs e)
         {
             if (check2.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0004);
+                value = (UInt16)(value + 0x0004);
             else
-                value = (UInt16)(value & (UInt16)0xFFFB);
+                value = (UInt16)(value & 0xFFFB);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check3_CheckedChanged(object sender, EventArgs e)
         {
             if (check3.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0008);
+                value = (UInt16)(value + 0x0008);
             else
-                value = (UInt16)(value & (UInt16)0xFFF7);
+                value = (UInt16)(value & 0xFFF7);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check4_CheckedChanged(object sender, EventArgs e)
         {
             if (check4.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0010);
+                value = (UInt16)(value + 0x0010);
             else
-                value = (UInt16)(value & (UInt16)0xFFEF);
+                value = (UInt16)(value & 0xFFEF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check5_CheckedChanged(object sender, EventArgs e)
         {
             if (check5.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0020);
+                value = (UInt16)(value + 0x0020);
             else
-                value = (UInt16)(value & (UInt16)0xFFDF);
+                value = (UInt16)(value & 0xFFDF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check6_CheckedChanged(object sender, EventArgs e)
         {
             if (check6.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0040);
+                value = (UInt16)(value + 0x0040);
             else
-                value = (UInt16)(value & (UInt16)0xFFBF);
+                value = (UInt16)(value & 0xFFBF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check7_CheckedChanged(object sender, EventArgs e)
         {
             if (check7.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0080);
+                value = (UInt16)(value + 0x0080);
             else
-                value = (UInt16)(value & (UInt16)0xFF7F);
+                value = (UInt16)(value & 0xFF7F);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check8_CheckedChanged(object sender, EventArgs e)
         {
             if (check8.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0100);
+                value = (UInt16)(value + 0x0100);
             else
-                value = (UInt16)(value & (UInt16)0xFEFF);
+                value = (UInt16)(value & 0xFEFF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check9_CheckedChanged(object sender, EventArgs e)
         {
             if (check9.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0200);
+                value = (UInt16)(value + 0x0200);
             else
-                value = (UInt16)(value & (UInt16)0xFDFF);
+                value = (UInt16)(value & 0xFDFF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check10_CheckedChanged(object sender, EventArgs e)
         {
             if (check10.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0400);
+                value = (UInt16)(value + 0x0400);
             else
-                value = (UInt16)(value & (UInt16)0xFBFF);
+                value = (UInt16)(value & 0xFBFF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
 
         private void check11_CheckedChanged(object sender, EventArgs e)
         {
             if (check11.Checked == true)
-                value = (UInt16)(value + (UInt16)0x0800);
+                value = (UInt16)(value + 0x0800);
             else
-                value = (UInt16)(value & (UInt16)0xF7FF);
+                value = (UInt16)(value & 0xF7FF);
 
-            String s = "{0:X" + Convert.ToString(3) + "}";
-            value0.Text = string.Format(s, value);
+            value0.Text = string.Format("{0:X3}", value);
         }
         #endregion
 

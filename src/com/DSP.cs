@@ -133,8 +133,7 @@ namespace fennelin.com
         private bool CrcCheck(byte crc_h, byte crc_l, byte[] data)
         {
             bool result = false;
-            ushort cal_crc = 0;
-            cal_crc = CRC(data, data.Length - 2);
+            ushort cal_crc = CRC(data, data.Length - 2);
             if ((crc_h << 8) + crc_l == cal_crc)
             {
                 result = true;
@@ -190,7 +189,7 @@ namespace fennelin.com
                     break;
                 case 0x42:
                     data[0] = adress;
-                    data[1] = 0x042;
+                    data[1] = 0x42;
                     data[2] = 0x00;
                     data[3] = end;
                     data[4] = data_h;
@@ -247,7 +246,7 @@ namespace fennelin.com
                         data = (ushort)((read[4] << 8) + read[5]);
                     }
                     break;
-                case 0x042:
+                case 0x42:
                     if ((mode == 0 && Check(mode, read[6], read[7], read)) || (mode == 1 && Check(1, read[6], 0, read)))
                     {
                         result = true;
@@ -283,9 +282,8 @@ namespace fennelin.com
         private bool LrcCheck(byte lrc, byte[] data)
         {
             bool result = false;
-            byte cal_lrc = 0x00;
             // The last byte of data is taken as the received LRC and left out of the sum.
-            cal_lrc = LRC(data, data.Length - 1);
+            byte cal_lrc = LRC(data, data.Length - 1);
             if (lrc == cal_lrc)
             {
                 result = true;
@@ -686,18 +684,15 @@ namespace fennelin.com
                 //根据精度，取得返回的相应的数值及格式
                 if (precision == 16)//返回数据为16进制
                 {
-                    string a1 = "{0:X" + Convert.ToString(4) + "}";
-                    hex = String.Format(a1, value);
+                    hex = String.Format("{0:X4}", value);
                 }
                 else if (precision == 12)//返回数据为16进制
                 {
-                    string a1 = "{0:X" + Convert.ToString(3) + "}";
-                    hex = String.Format(a1, value);
+                    hex = String.Format("{0:X3}", value);
                 }
                 else if (precision == 8)//返回数据为16进制
                 {
-                    string a1 = "{0:X" + Convert.ToString(2) + "}";
-                    hex = String.Format(a1, value);
+                    hex = String.Format("{0:X2}", value);
                 }
                 //返回数据为10进制
                 else
@@ -719,13 +714,11 @@ namespace fennelin.com
             {
                 if (precesion < 8)//数据为10进制
                 {
-                    Double temp = 0;
-                    temp = Convert.ToDouble(str_value);
+                    Double temp = Convert.ToDouble(str_value);
                     data = (ushort)Math.Round(temp * Math.Pow(10, precesion));
                 }
                 else//数据为16进制
                 {
-                    data = Convert.ToUInt16(str_value, 16);
                     data = Convert.ToUInt16(str_value, 16);
                 }
             }
