@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO.Ports;
 using System.Threading;
-using fennelin;
 using fennelin.com;
 
 namespace fennelin
@@ -21,8 +20,6 @@ namespace fennelin
 		/// </summary>
 		private void WriteData(object ddt)
 		{
-			
-			ReturnData returndata=new fennelin.com.ReturnData();
 			String func_id,func_enable;
 			DataTable dt;
 			dt=(DataTable)ddt;
@@ -47,12 +44,6 @@ namespace fennelin
 					{
 						func_id=func_id.Substring(0,location);
 					}
-					string func_id_last=Convert.ToString(dr["func_id"]);
-					int location2=func_id_last.IndexOf(".");
-					if(location2!=-1)
-					{
-						func_id_last=func_id_last.Substring(0,location2);
-					}
 					func_enable=Convert.ToString(dr["func_enable"]);
 					excedata=Convert.ToString(dr["func_id"]);
 					bool skip=false;
@@ -67,7 +58,7 @@ namespace fennelin
 						if(!excedata.Equals("P3.12")&&!excedata.Equals("P3.13"))
 							{skip=true;}
 					}
-					if(excedata.Equals("P0.01")||excedata.Equals("P0.02")||func_id_last.Equals("PE"))
+					if(excedata.Equals("P0.01")||excedata.Equals("P0.02")||func_id.Equals("PE"))
 					{skip=true;}
 
 					bool is_pb=excedata.Equals("PB.05")||excedata.Equals("PB.06")||excedata.Equals("PB.07")||excedata.Equals("PB.11");
@@ -90,11 +81,9 @@ namespace fennelin
 							double f = Convert.ToDouble(dr["func_value"]);
 							// 上限50hz 因为有ＦＣ８,    7ｆｆｆｆ的限制，　所以开发了这个版本
 							f = f + 50;
-							string tt=Convert.ToString(f);
-					
 							funcval = DSP.WriteDataEx(
 								lg.Language,
-								tt,
+								Convert.ToString(f),
 								Convert.ToByte(dr["func_precision"]));
 						}
 						else
@@ -115,7 +104,7 @@ namespace fennelin
 							Thread.Sleep(1);
 						}
 						enter_dsp=entered=true;
-						returndata = dsp.WriteCmd(
+						dsp.WriteCmd(
 							lg.Language,
 							ComunicationMode,
 							slaveadress,
@@ -166,10 +155,9 @@ namespace fennelin
 					else
 						i=DataIndex-2;
 				}
-				catch (ThreadAbortException ex)
+				catch (ThreadAbortException)
 				{
 					// 这是自己终止线程
-					string info_ex=ex.Message;
 				}
 				catch (Exception ex)
 				{
@@ -237,14 +225,14 @@ namespace fennelin
 		private void download_Click(object sender, System.EventArgs e)
 		{
 			//从机地址对话框
-			SlaveAddressFrom sf = new SlaveAddressFrom(lg.Language);
-			sf.ShowDialog();
-			if(sf.Okchecked==true)
+			SlaveAddressFrom address_form = new SlaveAddressFrom(lg.Language);
+			address_form.ShowDialog();
+			if(address_form.Okchecked==true)
 			{
-				slaveadress=sf.Slaveadress;
+				slaveadress=address_form.Slaveadress;
 				BatchDown("Batch");
 			}
-			sf.Dispose();
+			address_form.Dispose();
 		}
 		
 		private void BatchDown(string tablename)
@@ -912,8 +900,7 @@ namespace fennelin
 		{
 			try
 			{
-				ReturnData returndata=new fennelin.com.ReturnData();
-				returndata = dsp.WriteCmd(
+				ReturnData returndata = dsp.WriteCmd(
 					lg.Language,
 					ComunicationMode,
 					pcaddress,
@@ -1338,7 +1325,6 @@ namespace fennelin
 			if(openfile.ShowDialog()==DialogResult.OK)
 			{
 				string name=openfile.FileName;
-				string name1=openfile.SafeFileName;
 				// Replaces the batch table with the loaded one. A running download keeps the table
 				// it was started with.
 				configfile.Load(name);

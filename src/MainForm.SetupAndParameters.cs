@@ -52,7 +52,7 @@ namespace fennelin
                 pcaddress = lg.Address;
                 if (language == 0)
                 {
-                    slavepcaddress_lable.Text = Convert.ToString("SlavePcAddress:" + pcaddress);
+                    slavepcaddress_lable.Text = "SlavePcAddress:" + pcaddress;
                 }
                 if (language == 0)
                 {
@@ -60,7 +60,7 @@ namespace fennelin
                 }
                 if (language == 1)
                 {
-                    slavepcaddress_lable.Text = Convert.ToString("下位机地址：" + pcaddress);
+                    slavepcaddress_lable.Text = "下位机地址：" + pcaddress;
                 }
                 if (language == 0)
                 {
@@ -136,11 +136,8 @@ namespace fennelin
                         thread_cmdwrite.Abort();
                         thread_cmdwrite.Join(100);
                     }
-                    catch (System.Threading.ThreadAbortException TaEx)
+                    catch (System.Threading.ThreadAbortException)
                     {
-                        // The expression has no effect and is only there so the catch block is not
-                        // empty.
-                        TaEx.Message.Equals("正在中止线程。");
                     }
                 }
                 timer_runstatus.Stop();
@@ -164,7 +161,7 @@ namespace fennelin
         //图像:
         private void InitGraphic()
         {
-            ((Control)oscillograph).Paint += new PaintEventHandler(WavePaint);
+            oscillograph.Paint += new PaintEventHandler(WavePaint);
             brush_background = new SolidBrush(brush_background_color);
             pen_scale.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             pen_center.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
@@ -494,12 +491,9 @@ namespace fennelin
             {
                 FuncSwitch.SelectedIndex = 0;
             }
-            ReturnData rd = new ReturnData();
             try
             {
-                string node = e.Node.Name;
-                string node_switch = node;
-                switch (node_switch)
+                switch (e.Node.Name)
                 {
                     case "P0":
                         ShowGroup("P0",p0);
@@ -640,7 +634,7 @@ namespace fennelin
                         // dgv_MouseDoubleClick takes off the same 50.
                         if (Convert.ToString(dr["func_id"]).Equals("P2.02"))
                         {
-                            double tmp = (double)Convert.ToDouble(rd.str_data);
+                            double tmp = Convert.ToDouble(rd.str_data);
                             tmp -= 50;
                             rd.str_data = Convert.ToString(tmp);
                         }
@@ -719,9 +713,8 @@ namespace fennelin
                 thread_cmdwrite.Abort();
                 thread_cmdwrite.Join(100);
             }
-            catch (ThreadAbortException ThrEx)
+            catch (ThreadAbortException)
             {
-                ThrEx.Message.Equals("正在中止线程。");
             }
         }
         private void Record_Relation(ReturnData rd, DataRow dr)//记录数据
@@ -762,12 +755,6 @@ namespace fennelin
                         if (index_point != -1)
                         {
                             func_id_groupname = func_id_groupname.Substring(0, index_point);
-                        }
-                        string func_id_groupnumber = func_id;
-                        index_point = func_id_groupnumber.IndexOf(".");
-                        if (index_point != -1)
-                        {
-                            func_id_groupnumber = func_id_groupnumber.Substring(0, index_point);
                         }
                         #region 同类参数的编辑项映射
                         //区分P8,PB组增强功能参数
@@ -812,7 +799,7 @@ namespace fennelin
                             }
                             else
                             {
-                                if (func_id.Equals("P0.01") || func_id.Equals("P0.02") || func_id_groupnumber.Equals("PE"))
+                                if (func_id.Equals("P0.01") || func_id.Equals("P0.02") || func_id_groupname.Equals("PE"))
                                 {
                                     //P0.01、P0.02和PE组通讯参数禁止编辑
                                 }
@@ -924,11 +911,11 @@ namespace fennelin
             // serial port.
             if (thread_cmdwrite == null || !thread_cmdwrite.IsAlive)
             {
-                SlaveAddressFrom sdiochange = new SlaveAddressFrom(lg.Language);
-                sdiochange.ShowDialog();
-                if (sdiochange.Okchecked)
+                SlaveAddressFrom address_form = new SlaveAddressFrom(lg.Language);
+                address_form.ShowDialog();
+                if (address_form.Okchecked)
                 {
-                    slaveadress = sdiochange.Slaveadress;
+                    slaveadress = address_form.Slaveadress;
                     thread_cmdwrite = new Thread(WriteData);
                     thread_cmdwrite.Name="";
                     thread_cmdwrite.Start(dt_batchedit);
@@ -936,7 +923,7 @@ namespace fennelin
                     // may already report rows before the maximum is in place.
                     uploadprogress.Maximum = dt_batchedit.Rows.Count;
                 }
-                sdiochange.Dispose();
+                address_form.Dispose();
             }
         }
         #endregion

@@ -22,22 +22,22 @@ namespace fennelin
                 // Removes the old offset at the old scale, rescales, then adds the new offset at
                 // the new scale. For example, with xstart 10 on both sides, xrate 1 to 2 and X =
                 // 30: (30 - 10) * 2 / 1 + 10 * 2 = 60.
-                item.X = ((item.X - (xstart_old * xrate_old)) * xrate_new / (xrate_old * 1f)) + (xstart_new * xrate_new);
+                item.X = ((item.X - (xstart_old * xrate_old)) * xrate_new / xrate_old) + (xstart_new * xrate_new);
                 // Y is measured upward from the baseline at 400 minus ystart. For example, ystart
                 // 100 on both sides, yrate 1 to 2 and Y = 200: the height 400 - 100 - 200 = 100
                 // becomes 50, so Y = 400 - 100 - 50 = 250.
-                item.Y = 400f - ystart_new - ((400f - ystart_old - item.Y) * (yrate_old / (yrate_new * 1f)));
+                item.Y = 400f - ystart_new - ((400f - ystart_old - item.Y) * (yrate_old / yrate_new));
                 list_rd[i] = item;
             }
             // wave_points is rebuilt as a new array sized to the list, so an empty list gives an
             // empty array and the drawn points always match list_rd.
             wave_points = new PointF[list_rd.Count];
-            int num2 = 0;
-            foreach (PointF tf2 in list_rd)
+            int index = 0;
+            foreach (PointF point in list_rd)
             {
-                wave_points[num2].X = tf2.X;
-                wave_points[num2].Y = tf2.Y;
-                num2++;
+                wave_points[index].X = point.X;
+                wave_points[index].Y = point.Y;
+                index++;
             }
         }
 
@@ -111,32 +111,32 @@ namespace fennelin
         /// </summary>
         private int CheckScroll_xrate(int xrate_value)
         {
-            int num = 1;
+            int step = 1;
             if ((2 < xrate_value) && (xrate_value < 5))
             {
-                num = 3;
+                step = 3;
             }
             if ((4 < xrate_value) && (xrate_value < 7))
             {
-                num = 5;
+                step = 5;
             }
             if ((6 < xrate_value) && (xrate_value < 9))
             {
-                num = 7;
+                step = 7;
             }
             if ((8 < xrate_value) && (xrate_value < 11))
             {
-                num = 9;
+                step = 9;
             }
             if ((10 < xrate_value) && (xrate_value < 13))
             {
-                num = 11;
+                step = 11;
             }
             if ((12 < xrate_value) && (xrate_value < 15))
             {
-                num = 13;
+                step = 13;
             }
-            return num;
+            return step;
         }
 
         private void y_start_MouseDown(object sender, MouseEventArgs e)
@@ -580,10 +580,10 @@ namespace fennelin
                     this.BeginInvoke(new Action<bool>(this.CheckConnect), IsConnect);
                     return;
                 }
-                int num = 3;
+                int failure_limit = 3;
                 if (IsConnect)
                 {
-                    if (this.count_disconnect == num)
+                    if (this.count_disconnect == failure_limit)
                     {
                         this.comconnected.ForeColor = Color.Black;
                         // Language 0 is English and 1 is Chinese. Any other value leaves the text
@@ -604,11 +604,11 @@ namespace fennelin
                     this.count_disconnect++;
                     // Capping the count keeps the red label from being rewritten on every later
                     // failure and lets one success reset it.
-                    if (this.count_disconnect > num)
+                    if (this.count_disconnect > failure_limit)
                     {
-                        this.count_disconnect = num;
+                        this.count_disconnect = failure_limit;
                     }
-                    if (this.count_disconnect == num)
+                    if (this.count_disconnect == failure_limit)
                     {
                         this.comconnected.ForeColor = Color.Red;
                         if (this.language == 0)
@@ -1075,29 +1075,29 @@ namespace fennelin
 
         private void slaveaddress_Click(object sender, EventArgs e)
         {
-            SlaveAddressFrom from1 = new SlaveAddressFrom(lg.Language);
-            from1.ShowDialog();
+            SlaveAddressFrom address_form = new SlaveAddressFrom(lg.Language);
+            address_form.ShowDialog();
             // The address and label change only when the dialog is confirmed.
-            if (from1.Okchecked)
+            if (address_form.Okchecked)
             {
-                this.pcaddress = from1.Slaveadress;
+                this.pcaddress = address_form.Slaveadress;
 				if (this.language == 0)
 				{
-					this.slavepcaddress_lable.Text = Convert.ToString("SlavePcAddress:" + this.pcaddress);
+					this.slavepcaddress_lable.Text = "SlavePcAddress:" + this.pcaddress;
 				}
 				if (this.language == 1)
 				{
-					this.slavepcaddress_lable.Text = Convert.ToString("下位机地址：" + this.pcaddress);
+					this.slavepcaddress_lable.Text = "下位机地址：" + this.pcaddress;
 				}
             }
-            from1.Dispose();
+            address_form.Dispose();
         }
 
         private void aboutus_Click(object sender, EventArgs e)
         {
-            AboutUsForm form1 = new AboutUsForm(lg.Language);
-            form1.ShowDialog();
-            form1.Dispose();
+            AboutUsForm about_form = new AboutUsForm(lg.Language);
+            about_form.ShowDialog();
+            about_form.Dispose();
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlClient;
 
 namespace fennelin.database
 {
@@ -14,8 +13,7 @@ namespace fennelin.database
 
         public static void ReturnLanguageTable(int language, string tablename, ref DataTable dt)
         {
-            string strsql;
-            strsql = "select * from " + QuoteName(tablename);
+            string strsql = "select * from " + QuoteName(tablename);
 
             try
             {
@@ -23,10 +21,6 @@ namespace fennelin.database
               dataAdapter = new OleDbDataAdapter(strsql, connection);
               dataAdapter.Fill(ds, "yuyan");
               
-            }
-            catch (SystemException err)
-            {
-                throw err;
             }
             finally
             {
@@ -44,8 +38,7 @@ namespace fennelin.database
         }//返回语言文本
         public static void ReturnFunctionTable(int language, string tablename, ref DataTable dt)
         {
-            string strsql;
-            strsql = "select * from " + QuoteName(tablename);
+            string strsql = "select * from " + QuoteName(tablename);
             try
             {
                 ds.Clear();
@@ -87,8 +80,7 @@ namespace fennelin.database
         }//返回功能文本
         public static void ReturnEditInfoTable(int language, string tablename, ref DataTable dt)
         {
-            string strsql;
-            strsql = "select * from " + QuoteName(tablename);
+            string strsql = "select * from " + QuoteName(tablename);
             try
             {
                 ds.Clear();
@@ -135,8 +127,7 @@ namespace fennelin.database
         }//返回编辑信息文本
         public static void ReturnErrInfoTable(int language,string tablename, ref DataTable dt)
         {
-            string strsql;
-            strsql = "select * from " + QuoteName(tablename);
+            string strsql = "select * from " + QuoteName(tablename);
             try
             {
                 ds.Clear();
