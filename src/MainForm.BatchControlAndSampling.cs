@@ -14,7 +14,7 @@ namespace fennelin
 	public partial class MainForm : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Worker-thread body for a batch download. Sends each row of the DataTable to the drive as
+		/// Worker-thread body for a batch upload. Sends each row of the DataTable to the drive as
 		/// a write command, retries a failed row up to three times and reports progress to the UI
 		/// thread after every row.
 		/// </summary>
@@ -195,7 +195,7 @@ namespace fennelin
 			}
 		}
 		/// <summary>
-		/// Aborts the download thread and waits at most 100 ms. When it is called from that thread
+		/// Aborts the worker thread and waits at most 100 ms. When it is called from that thread
 		/// itself, Abort raises at once and Join is never reached.
 		/// </summary>
 		private void EndThreadCmdwrite()

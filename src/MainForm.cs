@@ -260,29 +260,29 @@ namespace fennelin
         /// </summary>
         private fennelin.com.DSP dsp;//串口通信
         /// <summary>
-        /// Chooses the transport: 1 is the basic serial link, 0 is the RJ45 network link. Any other
-        /// value matches neither mode, so keep it to these two.
+        /// Modbus mode passed to every request: 0 is RTU, 1 is ASCII, as chosen at login. Any
+        /// other value matches neither mode, so keep it to these two.
         /// </summary>
-        private int ComunicationMode = 1; //1为基本通信方式   0为RJ45通信方式
+        private int ComunicationMode = 1; //0为RTU模式   1为ASCII模式
         /// <summary>
         /// Counts failed exchanges in a row. Reset it to zero after a good reply so that a single
         /// lost frame is not reported as a lost link.
         /// </summary>
         private int count_disconnect = 0;
         /// <summary>
-        /// Language index for the form text: 0 Chinese, 1 English, 2 Japanese. Lookups that index
-        /// by this value need an entry for each of the three.
+        /// Language index for the form text, as chosen at login: 0 English, 1 Chinese.
         /// </summary>
-        private int language=0;//dot-net表单系统语言0中文 1英文 2日文
+        private int language=0;//表单系统语言0英文 1中文
 
         /// <summary>
-        /// Background thread that writes control commands. Touch controls from it only through
-        /// Invoke, since Windows Forms controls belong to the UI thread.
+        /// Worker thread for group reads and batch downloads and uploads. Touch controls from it only
+        /// through Invoke, since Windows Forms controls belong to the UI thread.
         /// </summary>
         private System.Threading.Thread thread_cmdwrite;//通信线程变量
 
         /// <summary>
-        /// Set once the link to the DSP is entered; the DSP actions are meant to wait for it.
+        /// Busy flag of the shared port: set while a request is on the line, so the worker and the
+        /// timers do not send at the same time.
         /// </summary>
         private Boolean enter_dsp = false;//进入DSP
 
@@ -292,7 +292,7 @@ namespace fennelin
         /// </summary>
         private Login lg;//权限对话框
 
-        private EditForm ef;//SQL编辑对话框
+        private EditForm ef;//参数编辑对话框
         
         /// <summary>
         /// Name of the table currently queried; dt_currently holds the rows collected for it.
