@@ -13,11 +13,11 @@ using fennelin.database;
 namespace fennelin.Tests
 {
     /// <summary>
-    /// One test for each job of the main window, run through the handlers its designer attaches,
+    /// What the user does in the main window, run through the handlers its designer attaches,
     /// against the inverter stand-in.
     /// </summary>
     [TestFixture]
-    public class JobTests
+    public class MainWindowTests
     {
         MainForm main;
 
