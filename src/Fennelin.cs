@@ -404,12 +404,12 @@ namespace fennelin
                     dt_monitor.Rows.Add(r);
                     // The path is relative to the working directory, so the file location depends
                     // on where the program is started from.
-                    string str = ".\\source\\monitor";
+                    string path = ".\\source\\monitor";
                     
                     configfile.Dt = dt_monitor;
                     // Saved immediately, so the file follows every add. A failed save shows a
                     // message, but the row stays added in memory.
-                    configfile.Save(str);
+                    configfile.Save(path);
                 }
             }
             catch(Exception err)
@@ -446,10 +446,10 @@ namespace fennelin
                         r["monitor_id"] = Convert.ToString(Convert.ToInt32(r["monitor_id"]) - 1);
                     }
                 }
-                string str = ".\\source\\monitor";
+                string path = ".\\source\\monitor";
                 
                 configfile.Dt = dt_monitor;
-                configfile.Save(str);
+                configfile.Save(path);
             }
         }
     }

@@ -1078,7 +1078,7 @@ namespace fennelin
 					wave_ch.unit);
 				// Maps the reading onto a 400-pixel-high canvas with the y-axis inverted. Each 50
 				// px of plot height spans y_rate_ex units above the channel's baseline.
-				xy.Y=400f-wave_ch.wave_ystart-returndata.org_data*((float)50)/wave_ch.y_rate_ex;
+				xy.Y=400f-wave_ch.wave_ystart-returndata.org_data*50f/wave_ch.y_rate_ex;
 				xy.X=wave_xstart*x_rate_ex+wave_ch.collect_f*x_rate_ex;
 				wave_ch.collect_f++;
 				wave_ch.list_rd.Add(xy);

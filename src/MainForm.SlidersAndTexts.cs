@@ -530,14 +530,14 @@ namespace fennelin
         {
             try
             {
-                byte serial_fun = Convert.ToByte(this.gaoji_diz_e.Text);
-                byte serial_addr = Convert.ToByte(this.gaoji_id_e.Text);
-                byte serial_crc1 = Convert.ToByte(this.gaoji_jcqg_e.Text);
-                byte serial_crc2 = Convert.ToByte(this.gaoji_jcqd_e.Text);
-                byte serial_data1 = Convert.ToByte(this.gaoji_datag_e.Text);
-                byte serial_data2 = Convert.ToByte(this.gaoji_datad_e.Text);
-                fennelin.com.ReturnData data1 = this.dsp.WriteCmd(lg.Language, this.ComunicationMode, serial_fun, serial_addr, serial_crc1, serial_crc2, serial_data1, serial_data2, 0, "");
-                this.gaoji_result_e.Text = data1.str_data;
+                byte serial_addr = Convert.ToByte(this.gaoji_diz_e.Text);
+                byte serial_fun = Convert.ToByte(this.gaoji_id_e.Text);
+                byte serial_reg_h = Convert.ToByte(this.gaoji_jcqg_e.Text);
+                byte serial_reg_l = Convert.ToByte(this.gaoji_jcqd_e.Text);
+                byte serial_data_h = Convert.ToByte(this.gaoji_datag_e.Text);
+                byte serial_data_l = Convert.ToByte(this.gaoji_datad_e.Text);
+                fennelin.com.ReturnData reply = this.dsp.WriteCmd(lg.Language, this.ComunicationMode, serial_addr, serial_fun, serial_reg_h, serial_reg_l, serial_data_h, serial_data_l, 0, "");
+                this.gaoji_result_e.Text = reply.str_data;
                 // Any completed reply counts as a good link for the status indicator.
                 this.CheckConnect(true);
             }

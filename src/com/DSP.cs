@@ -299,18 +299,18 @@ namespace fennelin.com
             byte lrc = LRC(data_temp, data_temp.Length - 2);
             // Seven slots: the six payload bytes and the LRC in the last slot. The copy loop stops
             // one short so the LRC is not overwritten.
-            byte[] data_calata = new byte[data_temp.Length - 1];
+            byte[] frame = new byte[data_temp.Length - 1];
             int i;
-            for (i = 0; i < data_calata.Length - 1; i++)
+            for (i = 0; i < frame.Length - 1; i++)
             {
-                data_calata[i] = data_temp[i];
+                frame[i] = data_temp[i];
             }
-            data_calata[data_calata.Length - 1] = lrc;
-            byte[] data_ascii = new byte[data_calata.Length * 2];
+            frame[frame.Length - 1] = lrc;
+            byte[] data_ascii = new byte[frame.Length * 2];
             byte high, low;
-            for (i = 0; i < data_calata.Length; i++)
+            for (i = 0; i < frame.Length; i++)
             {
-                high = (byte)((data_calata[i] & 0xf0) >> 4);
+                high = (byte)((frame[i] & 0xf0) >> 4);
                 if (high > 9)
                 {
                     // 0x37 maps nibble 10..15 to 'A'..'F'; 0x30 maps 0..9 to '0'..'9'.
@@ -320,7 +320,7 @@ namespace fennelin.com
                 {
                     high += 0x30;
                 }
-                low = (byte)(data_calata[i] & 0x0f);
+                low = (byte)(frame[i] & 0x0f);
                 if (low > 9)
                 {
                     low += 0x37;
